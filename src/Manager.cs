@@ -3,6 +3,8 @@ using StressLevelZero.Props.Weapons;
 using UnityEngine;
 using WeldUI.MonoBehaviours;
 
+[assembly: MelonInfo(typeof(WeldUI.Manager), "WeldUI", "1.0.0", "WeldUI")]
+
 namespace WeldUI
 {
     /// <summary>
