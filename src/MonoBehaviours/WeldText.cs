@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using StressLevelZero.Props.Weapons;
-using TextMesh = UnityEngine.TextMesh;
 
 namespace WeldUI.MonoBehaviours
 {
