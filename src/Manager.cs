@@ -23,8 +23,7 @@ namespace WeldUI
         public override void OnSceneWasInitialized(int buildIndex, string sceneName)
         {
             if (hasInitialized) { MelonLogger.Msg("Returning as we already added the component!"); return; }
-            Constrainer[] constrainers = Resources.FindObjectsOfTypeAll<Constrainer>();
-            foreach (var constrainer in constrainers)
+            foreach (var constrainer in Resources.FindObjectsOfTypeAll<Constrainer>())
             {
                 var constrainerObject = constrainer.gameObject;
                 // Skips scene instances; only the template with no scene name or roots gets the
